@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class SlowLevelRo: MonoBehaviour {
+	public float Speeds = 0.5f;
+	
+	// Use this for initialization
+	void  Start (){
+	}
+	
+	// Update is called once per frame
+	void  Update (){
+		// Needs a clip named LevelRo on this Animation; 0.5 plays it at half speed.
+		animation["LevelRo"].speed = Speeds;
+	}
+}
