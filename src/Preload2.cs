@@ -15,10 +15,11 @@ public Texture BackGround;
 	private int Percent ;
 	/// <summary>
 	/// Clears the key count before any stage loads, so keys from an earlier run do not count toward
-	/// the door.
+	/// the door, and makes the chosen stage the one played, which NextLevel reads.
 	/// </summary>
 	void Start(){
 	Key.keyn = 0;
+	Level1.level = LoadMenu.levelcango;
 	}
 
 	/// <summary>
