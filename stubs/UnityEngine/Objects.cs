@@ -177,8 +177,10 @@ namespace UnityEngine {
 		/// </summary>
 		public Matrix4x4 projectionMatrix {
 			get {
+				if (projection != null)
+					return projection.Value;
 				float near = 0.3f, far = 1000, f = 1 / (float)Math.Tan(Math.PI / 6), aspect = (float)Screen.width / Screen.height;
-				return projection ?? new Matrix4x4(new N.Matrix4x4(f / aspect, 0, 0, 0, 0, f, 0, 0, 0, 0, (far + near) / (near - far), -1, 0, 0, 2 * far * near / (near - far), 0));
+				return new Matrix4x4(new N.Matrix4x4(f / aspect, 0, 0, 0, 0, f, 0, 0, 0, 0, (far + near) / (near - far), -1, 0, 0, 2 * far * near / (near - far), 0));
 			}
 			set { projection = value; }
 		}
