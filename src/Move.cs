@@ -6,10 +6,9 @@ public class Move : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		bool CanMove1 = true;
 		// Both static flags must be true for the tilt to move the object; either one false freezes
 		// it in place.
-		if(CanMove == CanMove1)if(CanGO.Ready == CanMove1){
+		if(CanMove && CanGO.Ready){
 		Vector3 dir = Vector3.zero;
  
 		// Device tilt axes are swapped onto screen axes, with y inverted, so the phone is expected

@@ -12,10 +12,9 @@ public class OpenDoor : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		bool open1 = true;
 		// Plays the door animation once: open is cleared right away, so later frames with three
 		// keys do nothing until something sets open to true again.
-		if(Key.keyn == 3) if(open == open1){
+		if(Key.keyn == 3 && open){
 			Door.animation.Play("door");
 			open = false;
 		}

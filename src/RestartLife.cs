@@ -13,9 +13,8 @@ public static int restart = 5;
 		
 	// Only acts while Woop.Canre1 is true, and clears it before loading, so the scene switch
 	// happens once.
-	bool Canre1 = true;
 		// restart at 0 leads to GameOverOk; any other value leads to GameOver.
-		if (Woop.Canre1 == Canre1)if(restart == 0){
+		if (Woop.Canre1)if(restart == 0){
 		Woop.Canre1 = false;
 		Application.LoadLevel("GameOverOk");
 		}
